@@ -150,7 +150,7 @@ namespace Bediensoftware
             prgBar_timer_xport_config.Start();
             // Runs on the thread pool so the UI keeps processing messages; the statements after
             // the await resume on the UI thread.
-            await Task.Run(() => DomainLayer.Models.Connection.Xport_Config.Xport_Config.Xport_isXON_XOFF_enabled("1", 2, "192.168.10.110", 9999));
+            await Task.Run(() => DomainLayer.Models.Connection.Xport_Config.Xport_Config.Xport_isXON_XOFF_enabled("1", 2, BediensoftwareUI.Properties.Settings.Default.XportIPAddress, 9999));
             prgBar_plot.Visible = false;
             btn_selectDevice.Enabled = true;
             btn_selectDevice.Text = @"Selected";

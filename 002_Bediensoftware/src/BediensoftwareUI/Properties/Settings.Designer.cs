@@ -12,5 +12,14 @@ namespace BediensoftwareUI.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("192.168.10.110")]
+        public string XportIPAddress {
+            get {
+                return ((string)(this["XportIPAddress"]));
+            }
+        }
     }
 }
