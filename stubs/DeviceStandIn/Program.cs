@@ -68,6 +68,7 @@ static class DeviceStandIn
     static void Listen(IPAddress address, int port, Action<NetworkStream> serve)
     {
         TcpListener listener = new TcpListener(address, port);
+        listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         listener.Start();
         new Thread(() =>
         {

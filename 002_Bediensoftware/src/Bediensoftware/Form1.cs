@@ -49,6 +49,8 @@ namespace Bediensoftware
         {
             using (ModalForm modalForm = new ModalForm())
             {
+                // ModalForm places itself in its Load; Mono would center it again after that.
+                modalForm.StartPosition = FormStartPosition.Manual;
                 modalForm.ShowDialog(this);
             }
         }
