@@ -47,6 +47,10 @@ namespace Bediensoftware.Tests
                     foreach (var (other, _) in tabs)
                         Assert.Equal(other == button ? Color.FromArgb(104, 178, 126) : Color.FromArgb(24, 61, 82), UI.Find<Button>(view, other).BackColor);
                 }
+
+                UI.Find<Button>(form, "btn_Home").PerformClick();
+                Assert.True(UI.Find<HomeButtonUserControlElement>(form, "homeButtonUserControlElement1").Visible);
+                Assert.False(view.Visible);
             }
         }
 
