@@ -2,7 +2,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Bediensoftware.Models.Device;
 using DomainLayer.Models.Connection.TCP_SC;
@@ -123,7 +127,7 @@ namespace Bediensoftware.Tests
         }
 
         [Fact]
-        public void ReplyHandling_StripsTheEcho_ThrowsOnError_AndGivesEmptyWithoutReply()
+        public void ReplyHandling_StripsTheEcho_ThrowsOnError_WaitsForALateOrSplitReply_AndTimesOutWithoutOne()
         {
             using (new Device("127.0.0.2", "PSH8", "12345"))
             {
@@ -131,7 +135,39 @@ namespace Bediensoftware.Tests
                 Assert.Equal("12345", tcp.ConnectAndCommunicateSync("127.0.0.2", 23, "acserno", 100, 10));
                 Assert.Equal("0.000,0.000,0.000", tcp.ConnectAndCommunicateSync("127.0.0.2", 23, "pcf", 100, 10));
                 Assert.Throws<Exception>(() => tcp.ConnectAndCommunicateSync("127.0.0.2", 23, "nosuch", 100, 10));
-                Assert.Equal("", tcp.ConnectAndCommunicateSync("127.0.0.2", 23, "kp,5", 100, 1000));
+                Assert.Throws<TimeoutException>(() => tcp.ConnectAndCommunicateSync("127.0.0.2", 23, "kp,5", 100, 1000));
+            }
+
+            // A controller and then a module that answer 150 ms after the command, the controller in two parts.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task.Run(() =>
+            {
+                using (Socket device = listener.AcceptSocket())
+                {
+                    device.Receive(new byte[16]);
+                    Thread.Sleep(150);
+                    device.Send(Encoding.ASCII.GetBytes("kp,"));
+                    Thread.Sleep(100);
+                    device.Send(Encoding.ASCII.GetBytes("3\r\n"));
+                }
+                using (Socket module = listener.AcceptSocket())
+                {
+                    module.Send(Encoding.ASCII.GetBytes("Press Enter for Setup Mode\r\n"));
+                    module.Receive(new byte[16]);
+                    Thread.Sleep(150);
+                    module.Send(Encoding.ASCII.GetBytes("Flow 01\r\n"));
+                }
+            });
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            try
+            {
+                Assert.Equal("3", new TCPMasterNew().ConnectAndCommunicateSync("127.0.0.1", port, "kp", 100, 1000));
+                Assert.Contains("Flow 01", new TCPMasterNew().ConnectAndCommunicateSync_Xport("127.0.0.1", port));
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 

@@ -100,8 +100,7 @@ namespace DomainLayer.Models.Connection.TCP_SC
         }
 
         /// <summary>
-        /// Collects bytes until a carriage return; returns an empty string when no data is waiting,
-        /// even before the timeout runs out.
+        /// Collects bytes until a carriage return, waiting for data until the timeout runs out.
         /// </summary>
         public string ReceiveData(NetworkStream stream, string command, int byteCount, int timeoutMilliseconds)
         {
@@ -119,10 +118,10 @@ namespace DomainLayer.Models.Connection.TCP_SC
                     // Only try to read if there is data available
                     if (!stream.DataAvailable)
                     {
-                        // Ends the read as soon as the stream is idle, so data arriving after the
-                        // earlier sleep is missed.
+                        // Waits on an idle stream, so a reply arriving after the earlier sleep or
+                        // in several parts is still read.
                         Thread.Sleep(10);
-                        break;
+                        continue;
                     }
 
                     // Read the next byte from the stream
@@ -171,8 +170,7 @@ namespace DomainLayer.Models.Connection.TCP_SC
                 // If timeout occurred, throw an exception
                 if (stopwatch.ElapsedMilliseconds >= timeoutMilliseconds)
                 {
-                    // Reached only when the time ran out during reading; an idle stream returns
-                    // earlier.
+                    // Reached when no carriage return arrived in time.
                     throw new TimeoutException("ReceiveData operation timed out.");
                 }
 
@@ -199,7 +197,7 @@ namespace DomainLayer.Models.Connection.TCP_SC
         public string ConnectAndCommunicateSync_Xport(string deviceIP, int port)
         {
             string response = "";
-            // Each read gets 1 s, but ReceiveData_Xport does not check it.
+            // Each read waits up to 1 s for the module's output.
             int timeoutMilliseconds = 1000;
             int responseLimit_Long = 40960;
             int responseLimit_Short = 1000;
@@ -248,8 +246,8 @@ namespace DomainLayer.Models.Connection.TCP_SC
         }
 
         /// <summary>
-        /// Returns the result of the first Read only, up to byteCount bytes; longer output stays in
-        /// the stream for the next read.
+        /// Returns the result of the first Read only, up to byteCount bytes, waiting for it until the
+        /// timeout runs out; longer output stays in the stream for the next read.
         /// </summary>
         public string ReceiveData_Xport(NetworkStream stream, int byteCount, int timeoutMilliseconds)
         {
@@ -257,14 +255,15 @@ namespace DomainLayer.Models.Connection.TCP_SC
             {
                 byte[] buffer = new byte[byteCount];  // Max buffer size
                 int totalBytesRead = 0;
+                Stopwatch stopwatch = Stopwatch.StartNew();
 
-                // The loop runs at most once: it returns after the first read or breaks.
-                while (totalBytesRead < byteCount)  // Read what is currently available, up to max byte count
+                // The loop returns after the first read, or ends on the timeout.
+                while (totalBytesRead < byteCount && stopwatch.ElapsedMilliseconds < timeoutMilliseconds)  // Read what is currently available, up to max byte count
                 {
                     if (!stream.DataAvailable) // Only try to read if there is data available
                     {
                         Thread.Sleep(10);
-                        break;
+                        continue;
                     }
 
                     int bytesRead = stream.Read(buffer, totalBytesRead, byteCount - totalBytesRead);
