@@ -86,6 +86,8 @@ namespace Bediensoftware.Tests
                 closer.Start();
 
                 Assert.Contains("Flow 00", new TCPMasterNew().ConnectAndCommunicateSync_Xport("127.0.0.2", 9999));
+                // No module listens on 127.0.0.1: the failed check reaches the caller.
+                Assert.ThrowsAny<SocketException>(() => Xport_Config.Xport_isXON_XOFF_enabled("1", 2, "127.0.0.1", 9999));
                 select.PerformClick();
                 UI.RunUntil(() => messages == 1, 90);
 

@@ -149,8 +149,16 @@ namespace Bediensoftware
             // full after about 38 s and then stays full.
             prgBar_timer_xport_config.Start();
             // Runs on the thread pool so the UI keeps processing messages; the statements after
-            // the await resume on the UI thread.
-            await Task.Run(() => DomainLayer.Models.Connection.Xport_Config.Xport_Config.Xport_isXON_XOFF_enabled("1", 2, BediensoftwareUI.Properties.Settings.Default.XportIPAddress, 9999));
+            // the await resume on the UI thread. A failed module setup is shown, then the
+            // selection goes on.
+            try
+            {
+                await Task.Run(() => DomainLayer.Models.Connection.Xport_Config.Xport_Config.Xport_isXON_XOFF_enabled("1", 2, BediensoftwareUI.Properties.Settings.Default.XportIPAddress, 9999));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             prgBar_plot.Visible = false;
             btn_selectDevice.Enabled = true;
             btn_selectDevice.Text = @"Selected";

@@ -32,9 +32,11 @@ namespace DomainLayer.Models.Connection.Xport_Config
             }
             catch (SocketException socketEx)
             {
+                throw;
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
     }
