@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using Bediensoftware.Models.Connection.ComPort;
 using Bediensoftware.Models.Connection.TCP_SC;
 using DomainLayer.Models.Algorithms;
@@ -103,7 +104,7 @@ namespace Bediensoftware.Tests
         }
 
         [Fact]
-        public void TcpMasterSendsAndReceives_AndAFailedConnectThrowsAndClosesTheSocket()
+        public void TcpMasterSendsAndReceives_ReceiveTimesOut_AndAFailedConnectThrowsAndClosesTheSocket()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -121,6 +122,8 @@ namespace Bediensoftware.Tests
                     Assert.Equal("ok", master.Receive(100));
                     device.Send(Encoding.ASCII.GetBytes("12.5"));
                     Assert.Equal("12.5", master.SendReceive("meas", 100));
+                    // No answer: Receive gives up after ReceiveTimeout (4.5 s).
+                    Assert.True(Task.Run(() => Assert.Throws<SocketException>(() => master.Receive(100))).Wait(10000));
                     master.Close();
                 }
 

@@ -34,11 +34,11 @@ namespace Bediensoftware.Models.Connection.TCP_SC
             RemotePortNum = remotePortNum;
             RemoteEndPoint = new IPEndPoint(RemoteIpAdress, RemotePortNum);
             // Port 0 lets the system choose the local port; the address is the first local IPv4
-            // one, or null with no network.
-            ClientEndPoint = new IPEndPoint(LocalIPAddress(), 0);
+            // one, or any address with no network.
+            ClientEndPoint = new IPEndPoint(LocalIPAddress() ?? IPAddress.Any, 0);
             ClientSocket = new Socket(SocketType.Stream, ProtocolType.Tcp);
-            // ReceiveTimeout is never applied to the socket, so Receive can wait without limit.
             ClientSocket.SendTimeout = SendTimeout;
+            ClientSocket.ReceiveTimeout = ReceiveTimeout;
         }
 
         public void Client()
