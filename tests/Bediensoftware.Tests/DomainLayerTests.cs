@@ -23,7 +23,7 @@ namespace Bediensoftware.Tests
         private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 
         [Fact]
-        public void ComPortMasterListsTheHubsOfTheDeviceTree_AndAFurtherCallAppends()
+        public void ComPortMasterListsTheHubsOfTheDeviceTree_AndAFurtherCallListsThemAgainWithoutDuplicates()
         {
             foreach (var (name, deviceClass, vendor, product, description) in new[] { ("usb1", "09", "1d6b", "0002", "xHCI Host Controller"), ("1-1", "09", "05e3", "0610", "USB2.0 Hub"), ("1-2", "00", "046d", "c077", "USB Optical Mouse") })
             {
@@ -41,7 +41,7 @@ namespace Bediensoftware.Tests
                 Assert.Equal(new[] { @"USB\VID_05E3&PID_0610\1-1", @"USB\VID_1D6B&PID_0002\usb1" }, master.Devices.Select(d => d.DeviceID));
                 Assert.Equal(master.Devices.Select(d => d.DeviceID), master.Devices.Select(d => d.PnpDeviceID));
                 Assert.Equal(new[] { "USB2.0 Hub", "xHCI Host Controller" }, master.Devices.Select(d => d.Description));
-                Assert.Equal(4, master.GetUSBDevices().Count);
+                Assert.Equal(2, master.GetUSBDevices().Count);
             }
             finally
             {

@@ -15,8 +15,7 @@ namespace Bediensoftware.Models.Connection.ComPort
             GetUSBDevices();
         }
         /// <summary>
-        /// Appends to Devices rather than replacing it, so each further call adds duplicates of
-        /// devices already listed.
+        /// Fills Devices anew, so a further call refreshes the list.
         /// </summary>
         public List<USBDeviceInfo> GetUSBDevices()
         {
@@ -24,6 +23,7 @@ namespace Bediensoftware.Models.Connection.ComPort
             using (var searcher = new ManagementObjectSearcher(@"Select * From  Win32_USBHub"))
                 collection = searcher.Get();
 
+            Devices.Clear();
             foreach (var device in collection)
             {
                 // The casts give null where WMI reports no value.
