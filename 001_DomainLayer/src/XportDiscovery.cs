@@ -46,13 +46,17 @@ public class XportDiscovery
             try
             {
                 // Blocks until a reply arrives; closing the socket from the timer callback makes
-                // this throw, which is the loop's only exit.
+                // this call, or the next one, throw, which is the loop's only exit.
                 udpClient.Receive(ref remoteEP);
                 // Each reply gets its own endpoint object because Receive replaces the reference,
                 // so earlier list entries keep their addresses.
                 epList.Add(remoteEP);
             }
             catch (SocketException)
+            {
+                break;
+            }
+            catch (ObjectDisposedException)
             {
                 break;
             }
