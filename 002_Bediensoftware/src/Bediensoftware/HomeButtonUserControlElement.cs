@@ -89,6 +89,8 @@ namespace Bediensoftware
             // All three collections are emptied so a repeated search rebuilds the list rather than
             // appending to the previous result.
             deviceModels.Clear(); // new list should add new entries without duplicates
+            foreach (SearchDevicesUserControlElement view in deviceModelsUserControlViews)
+                view.Dispose(); // the old tiles free their handles and leave the panel
             deviceModelsUserControlViews.Clear(); // empty it to avoid childcontrol issues
             flowLayoutPanelSearchDevices.Controls.Clear();// empty it to avoid childcontrol issues
 

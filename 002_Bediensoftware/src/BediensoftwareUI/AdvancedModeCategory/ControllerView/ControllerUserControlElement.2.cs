@@ -14,6 +14,12 @@ namespace BediensoftwareUI.AdvancedModeCategory.ControllerView {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            // The tab contents are disposed here too, as those never selected have no parent.
+            if (disposing) {
+                controllerTabUserControlElement1.Dispose();
+                waveFormGenUserControlElement1.Dispose();
+                deviceOutputTabUserControlElement1.Dispose();
+            }
             // The base call disposes the child controls, including any tab contents already placed
             // in the panel.
             base.Dispose(disposing);
