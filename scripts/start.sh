@@ -9,7 +9,7 @@ if [ "${IN_OWN_NETNS:-}" != 1 ]; then
   bash "$root/scripts/build.sh"
   exec bash "$root/scripts/netns.sh" bash "$0" "$@"
 fi
-bin="$root/002_Bediensoftware/bin/Debug/net48"
+bin="$root/Bediensoftware/bin/Debug/net48"
 standin="$root/stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe"
 mkdir -p "$root/run"
 cd "$root/run"
