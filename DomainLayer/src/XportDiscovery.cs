@@ -99,13 +99,13 @@ public class XportDiscovery
 
                 // Create a new Conn object
                 Bediensoftware.Models.Connection.UDP_SC.Conn newConn = new Bediensoftware.Models.Connection.UDP_SC.Conn();
-                newConn.isAddr = targetIp;
+                newConn.ipAddress = targetIp;
 
                 // Perform ARP request to get the physical (MAC) address
                 var arp = new Bediensoftware.Models.Connection.UDP_SC.ARP(localIP_PC, targetIp.ToString());
-                // Pa is null when the ARP lookup fails, and Conn.ToString then throws on that
-                // entry.
-                newConn.pa = Bediensoftware.Models.Connection.UDP_SC.ARP.GetPhysicalAddress(IPAddress.Parse(localIP_PC), targetIp);
+                // physicalAddress is null when the ARP lookup fails, and Conn.ToString then throws
+                // on that entry.
+                newConn.physicalAddress = Bediensoftware.Models.Connection.UDP_SC.ARP.GetPhysicalAddress(IPAddress.Parse(localIP_PC), targetIp);
 
                 // Add the new connection to the list
                 ipMac.Add(newConn);

@@ -98,8 +98,8 @@ namespace Bediensoftware
             {
                 deviceModels.Add(
                     new DeviceModel(
-                        xportDiscovery.ipMac[i].isAddr.ToString(),
-                        xportDiscovery.ipMac[i].pa.ToString())
+                        xportDiscovery.ipMac[i].ipAddress.ToString(),
+                        xportDiscovery.ipMac[i].physicalAddress.ToString())
                     );
 
             }

@@ -10,13 +10,13 @@ namespace Bediensoftware.Models.Connection.UDP_SC
     /// </summary>
     public class Conn
     {
-        public IPAddress isAddr;
-        public PhysicalAddress pa;
+        public IPAddress ipAddress;
+        public PhysicalAddress physicalAddress;
         public override string ToString()
         {
-            byte[] b = pa.GetAddressBytes();
+            byte[] b = physicalAddress.GetAddressBytes();
             string m = byte2Hex(b);
-            return isAddr.ToString() + " " + m;
+            return ipAddress.ToString() + " " + m;
         }
         private string byte2Hex(byte[] ba)
         {
