@@ -181,7 +181,7 @@ namespace Bediensoftware.Tests
             IPConfigurator.init_IPconfigsFile();
             Assert.Equal("", ConnectedDeviceModel.DeviceIPAddress);
 
-            ConnectedDeviceModel.isSelected("127.0.0.2", "020000000002", "PSH8", "NV200D_NET", "12345");
+            ConnectedDeviceModel.Select("127.0.0.2", "020000000002", "PSH8", "NV200D_NET", "12345");
             IPConfigurator.save_CurrentIPAddress();
             ConnectedDeviceModel.Reset();
             IPConfigurator.init_IPconfigsFile();

@@ -126,7 +126,7 @@ namespace Bediensoftware
             // The selection is recorded in ConnectedDeviceModel before the event below is raised,
             // because the subscribers read ConnectedDeviceModel to update the label and every
             // tile's button state.
-            ConnectedDeviceModel.isSelected(DeviceIP, DeviceMAC, ActuatorName, DeviceName, ActuatorSerialNumber);
+            ConnectedDeviceModel.Select(DeviceIP, DeviceMAC, ActuatorName, DeviceName, ActuatorSerialNumber);
 
             // we are reusing the ips to configure the connected device. Lets save the new connected IP address as currentIP (for cascading use)
             IPConfigurator.save_CurrentIPAddress();

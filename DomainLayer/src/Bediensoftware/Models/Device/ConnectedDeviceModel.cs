@@ -16,7 +16,7 @@ namespace  Bediensoftware.Models.Device
         /// Replaces all five values at once, so passing null for a value clears the one stored
         /// before.
         /// </summary>
-        public static void isSelected(string deviceIPAddress, string deviceMACAddress, string actuatorName, string deviceName, string actuatorSerialNumber)
+        public static void Select(string deviceIPAddress, string deviceMACAddress, string actuatorName, string deviceName, string actuatorSerialNumber)
         {
             //Sets all device info to static properties
             DeviceIPAddress = deviceIPAddress;

@@ -42,7 +42,7 @@ namespace DomainLayer.Models.Device
                     if (ipMatch.Success && macMatch.Success && actuatorMatch.Success)
                     {
                         // Names are not stored in the file, so they are set to null here.
-                        ConnectedDeviceModel.isSelected(ipMatch.Value, macMatch.Value, null, null, actuatorMatch.Value);
+                        ConnectedDeviceModel.Select(ipMatch.Value, macMatch.Value, null, null, actuatorMatch.Value);
                     }
                 }
                 else
