@@ -73,14 +73,13 @@ namespace Bediensoftware
         {
             string readbackVal = "";
             int port = 23;
-            int TimeOut = 100;
-            int MaxRetry = 10;
+            int byteCount = 100;
+            int timeoutMilliseconds = 10;
             try
             {
-                TCPMasterNew tCPMasterNew = new TCPMasterNew();
+                TCPMasterNew tcpMaster = new TCPMasterNew();
                 isReachable = true; // reset the value
-                readbackVal = tCPMasterNew.ConnectAndCommunicateSync(DeviceIP, port, fullCommand, TimeOut, MaxRetry);
-                tCPMasterNew = null;
+                readbackVal = tcpMaster.ConnectAndCommunicateSync(DeviceIP, port, fullCommand, byteCount, timeoutMilliseconds);
             }
             catch (System.Net.Sockets.SocketException)
             {
@@ -302,7 +301,7 @@ namespace Bediensoftware
                 {
                     /* Export all know controller parameters, important step by first time Device is connected*/
                     allCommandsExport();
-                    DomainLayer.Models.Device.ControllerParamsExporter.save_ControllerParams(AllControllerParams, filename);
+                    ControllerParamsExporter.save_ControllerParams(AllControllerParams, filename);
 
                     string path = Directory.GetCurrentDirectory();
                     MessageBox.Show(@"Please take a note: The initial factory values of the system have been saved as " + filename + @" under this path: " + path);
