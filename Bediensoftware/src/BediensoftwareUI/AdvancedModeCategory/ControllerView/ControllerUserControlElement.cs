@@ -27,13 +27,13 @@ namespace BediensoftwareUI.AdvancedModeCategory.ControllerView
         {
             // The controller tab is selected when the control loads, so it is the default view and
             // its button starts out highlighted.
-            All_UserControlVisibilities_OFF(this.controllerTabUserControlElement1, btn_TabController );
+            ShowUserControl(this.controllerTabUserControlElement1, btn_TabController );
         }
 
         /// <summary>
         /// Show the selected User Control
         /// </summary>
-        private void All_UserControlVisibilities_OFF(UserControl usrCtrl, Button btn)
+        private void ShowUserControl(UserControl usrCtrl, Button btn)
         {
             //If btn is not null, set all Buttons to the standard color and set the selected btn to another selected color
 	        //so the user can see which option he selected
@@ -71,7 +71,7 @@ namespace BediensoftwareUI.AdvancedModeCategory.ControllerView
         /// </summary>
         private void btn_TabDeviceOutput_Click(object sender, EventArgs e)
         {
-            All_UserControlVisibilities_OFF( this.deviceOutputTabUserControlElement1 , btn_TabDeviceOutput );
+            ShowUserControl( this.deviceOutputTabUserControlElement1 , btn_TabDeviceOutput );
         }
 
 
@@ -80,7 +80,7 @@ namespace BediensoftwareUI.AdvancedModeCategory.ControllerView
         /// </summary>
         private void btn_TabWaveFormGenerator_Click(object sender, EventArgs e)
         {
-           All_UserControlVisibilities_OFF(this.waveFormGenUserControlElement1 , btn_TabWaveFormGenerator);
+           ShowUserControl(this.waveFormGenUserControlElement1 , btn_TabWaveFormGenerator);
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace BediensoftwareUI.AdvancedModeCategory.ControllerView
         /// </summary>
         private void btn_TabController_Click(object sender, EventArgs e)
         {
-            All_UserControlVisibilities_OFF(this.controllerTabUserControlElement1 , btn_TabController);
+            ShowUserControl(this.controllerTabUserControlElement1 , btn_TabController);
         }
         
     }
