@@ -12,23 +12,22 @@ namespace DomainLayer.Models.Device
         /// <summary>
         /// Writes one "[key, value]" entry per line, the form KeyValuePair.ToString gives.
         /// </summary>
-        static public void save_ControllerParams(Dictionary<string, string> AllControlParamaters, String FILENAME)
+        static public void save_ControllerParams(Dictionary<string, string> controlParameters, String fileName)
         {
-            List<String> List1 = new List<String>();
+            List<String> lines = new List<String>();
             try
             {
-                foreach (KeyValuePair<string, string> kvp in AllControlParamaters)
+                foreach (KeyValuePair<string, string> kvp in controlParameters)
                 {
                     // The added '\n' plus WriteAllLines' own line end leaves a blank line after
                     // every entry; the reader skips those because they contain no comma.
-                    List1.Add(kvp.ToString() + '\n');
+                    lines.Add(kvp.ToString() + '\n');
                 }
-                List1.ToArray();
-                System.IO.File.WriteAllLines(FILENAME, List1);
+                System.IO.File.WriteAllLines(fileName, lines);
             }
             catch (Exception e)
             {
-                throw new Exception("not able to save to " + FILENAME + "file, contact to your Admin. System Error description: \n" + e.Message);
+                throw new Exception("not able to save to " + fileName + "file, contact to your Admin. System Error description: \n" + e.Message);
             }
         }
         /// <summary>
@@ -72,79 +71,79 @@ namespace DomainLayer.Models.Device
         /// The desired-x list only sets the row count; each row takes time from xValues, so
         /// xValues, yValues and yValuesDesired must be at least as long or indexing throws.
         /// </summary>
-        static public void save_SetPoints(List<double> yValues, List<double> xValues, List<double> yValuesDesired, List<double> xValuesDesired, String FILENAME)
+        static public void save_SetPoints(List<double> yValues, List<double> xValues, List<double> yValuesDesired, List<double> xValuesDesired, String fileName)
         {
-            Int64 index = 0;
-            List<String> List1 = new List<String>();
-            List1.Add("time[ms]\tInput\tOutput[um]");
+            int index = 0;
+            List<String> lines = new List<String>();
+            lines.Add("time[ms]\tInput\tOutput[um]");
 
             while (index < xValuesDesired.Count)
             {
-                List1.Add(String.Format("{0}\t{1}\t{2}", xValues[(int)index], yValuesDesired[(int)index], yValues[(int)index]));
+                lines.Add(String.Format("{0}\t{1}\t{2}", xValues[index], yValuesDesired[index], yValues[index]));
                 index += 1;
             }
             try
             {
                 // Written as UTF-16 with a byte order mark.
-                System.IO.File.WriteAllLines(FILENAME, List1, Encoding.Unicode);
+                System.IO.File.WriteAllLines(fileName, lines, Encoding.Unicode);
             }
             catch (Exception e)
             {
-                throw new Exception("not able to save to " + FILENAME + "file, contact to your Admin. System Error description: \n" + e.Message);
+                throw new Exception("not able to save to " + fileName + "file, contact to your Admin. System Error description: \n" + e.Message);
             }
         }
 
         /// <summary>
         /// yValues must be at least as long as xValues.
         /// </summary>
-        static public void save_ResonancePoints(List<double> yValues, List<double> xValues, String FILENAME)
+        static public void save_ResonancePoints(List<double> yValues, List<double> xValues, String fileName)
         {
-            Int64 index = 0;
+            int index = 0;
 
-            List<String> List1 = new List<String>();
-            List1.Add("Frequency[Hz]\tMeasured[um]");
+            List<String> lines = new List<String>();
+            lines.Add("Frequency[Hz]\tMeasured[um]");
 
             while (index < xValues.Count)
             {
-                List1.Add(String.Format("{0}\t{1}", xValues[(int)index], yValues[(int)index]));
+                lines.Add(String.Format("{0}\t{1}", xValues[index], yValues[index]));
                 index += 1;
             }
             try
             {
-                System.IO.File.WriteAllLines(FILENAME, List1, Encoding.Unicode);
+                System.IO.File.WriteAllLines(fileName, lines, Encoding.Unicode);
             }
             catch (Exception e)
             {
-                throw new Exception("not able to save to " + FILENAME + "file, contact to your Admin. System Error description: \n" + e.Message);
+                throw new Exception("not able to save to " + fileName + "file, contact to your Admin. System Error description: \n" + e.Message);
             }
         }
         /// <summary>
         /// Expects one comma-separated list of numbers, such as "1.5, 2, 3"; spaces are stripped
         /// and every entry must parse.
         /// </summary>
-        static public List<double> load_SetPoints(String FILENAME)
+        static public List<double> load_SetPoints(String fileName)
         {
-            List<String> list2 = new List<String>();
-            List<double> list1 = new List<double>();
+            List<String> entries = new List<String>();
+            List<double> setPoints = new List<double>();
             try
             {
-                String All = System.IO.File.ReadAllText(FILENAME);
+                String content = System.IO.File.ReadAllText(fileName);
 
                 // An empty file leaves one empty entry, which fails to convert and surfaces as the
                 // wrapped exception.
-                list2 = All.Trim(new char[] { '\n', '\r', '\0' }).Replace(" ", "").Split(',').ToList();
-                for (int i = 0; i < list2.Count; i++)
+                entries = content.Trim(new char[] { '\n', '\r', '\0' }).Replace(" ", "").Split(',').ToList();
+                for (int i = 0; i < entries.Count; i++)
                 {
                     // Parses with the current culture, so the decimal separator must match the
                     // machine's settings.
-                    list1.Add(Convert.ToDouble(list2[i]));
+                    setPoints.Add(Convert.ToDouble(entries[i]));
                 }
             }
             catch (Exception e)
             {
-                throw new Exception("not able to open/create/load " + FILENAME + "file, contact to your Admin. System Error description: \n" + e.Message);
+                throw new Exception("not able to open/create/load " + fileName + "file, contact to your Admin. System Error description: \n" + e.Message);
             }
-            return list1;
+            return setPoints;
         }
 
     }
