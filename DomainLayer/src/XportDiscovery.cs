@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Bediensoftware.Models.Connection.UDP_SC;
 
 /// <summary>
 /// Finds modules by sending one UDP broadcast and collecting every endpoint that answers; call
@@ -13,7 +14,7 @@ public class XportDiscovery
 {
     UdpClient udpClient;
     List<IPEndPoint> epList = new List<IPEndPoint>();
-    public List<Bediensoftware.Models.Connection.UDP_SC.Conn> ipMac = new List<Bediensoftware.Models.Connection.UDP_SC.Conn>();
+    public List<Conn> ipMac = new List<Conn>();
     string localIP_PC;
     Timer timer = null;
     public XportDiscovery()
@@ -98,14 +99,13 @@ public class XportDiscovery
                 IPAddress targetIp = ipEndPoint.Address;
 
                 // Create a new Conn object
-                Bediensoftware.Models.Connection.UDP_SC.Conn newConn = new Bediensoftware.Models.Connection.UDP_SC.Conn();
+                Conn newConn = new Conn();
                 newConn.ipAddress = targetIp;
 
                 // Perform ARP request to get the physical (MAC) address
-                var arp = new Bediensoftware.Models.Connection.UDP_SC.ARP(localIP_PC, targetIp.ToString());
                 // physicalAddress is null when the ARP lookup fails, and Conn.ToString then throws
                 // on that entry.
-                newConn.physicalAddress = Bediensoftware.Models.Connection.UDP_SC.ARP.GetPhysicalAddress(IPAddress.Parse(localIP_PC), targetIp);
+                newConn.physicalAddress = ARP.GetPhysicalAddress(IPAddress.Parse(localIP_PC), targetIp);
 
                 // Add the new connection to the list
                 ipMac.Add(newConn);

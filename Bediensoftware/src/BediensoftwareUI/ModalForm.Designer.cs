@@ -46,8 +46,7 @@ namespace BediensoftwareUI
         {
             try
             {
-                var sr = BediensoftwareUI.Properties.Resources.version_information;
-                this.richtext1_panel_modal.Text = sr;
+                this.richtext1_panel_modal.Text = BediensoftwareUI.Properties.Resources.version_information;
             }
             catch (System.Exception)
             {

@@ -32,12 +32,11 @@ namespace  Bediensoftware.Models.Device
         /// </summary>
         public static void Reset()
         {           //resets the connected device
-            string emptystring = "";
-            ActuatorSerialNumber = emptystring;
-            DeviceName = emptystring;
-            ActuatorName = emptystring;
-            DeviceMACAddress = emptystring;
-            DeviceIPAddress = emptystring;
+            ActuatorSerialNumber = "";
+            DeviceName = "";
+            ActuatorName = "";
+            DeviceMACAddress = "";
+            DeviceIPAddress = "";
         }
     }
 }

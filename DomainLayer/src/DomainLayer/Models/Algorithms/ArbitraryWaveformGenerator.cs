@@ -12,9 +12,7 @@ namespace DomainLayer.Models.Algorithms
         /// </summary>
         public static double[] SawToothShape(int length, double samplingRate, double frequency, double amplitude=1, double phase=0, int delay=0)
         {
-            double[] _sawToothShape = Generate.Periodic(length, samplingRate, frequency, amplitude, phase, delay);
-
-            return _sawToothShape;
+            return Generate.Periodic(length, samplingRate, frequency, amplitude, phase, delay);
         }
 
         /// <summary>
@@ -22,7 +20,7 @@ namespace DomainLayer.Models.Algorithms
         /// </summary>
         private static double[] SineShape(string length, string samplingRate, string frequency, string amplitude, string mean, string phase, string delay)
         {
-            return MathNet.Numerics.Generate.Sinusoidal(System.Convert.ToInt32(length), System.Convert.ToDouble(samplingRate), System.Convert.ToDouble(frequency), System.Convert.ToDouble(amplitude),
+            return Generate.Sinusoidal(System.Convert.ToInt32(length), System.Convert.ToDouble(samplingRate), System.Convert.ToDouble(frequency), System.Convert.ToDouble(amplitude),
                                                     System.Convert.ToDouble(mean), System.Convert.ToDouble(phase), System.Convert.ToInt32(delay));
         }
 
@@ -31,8 +29,7 @@ namespace DomainLayer.Models.Algorithms
         /// </summary>
         public static double[] SquareShape(int length, int highDuration, int lowDuration, double lowValue, double highValue, int delay=0)
         {
-            double[] _squareShape = Generate.Square(length, highDuration, lowDuration, lowValue, highValue, delay);
-            return _squareShape;
+            return Generate.Square(length, highDuration, lowDuration, lowValue, highValue, delay);
         }
     }
 }

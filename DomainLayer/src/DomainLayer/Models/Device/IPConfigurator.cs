@@ -67,10 +67,10 @@ namespace DomainLayer.Models.Device
                 if (File.Exists(FILENAME))
                 {
                     // Overwrite the file with the currently connected device data
-                    string existingIPAddress = _emptyIPAddress + ConnectedDeviceModel.DeviceIPAddress + "\n" +
+                    string content = _emptyIPAddress + ConnectedDeviceModel.DeviceIPAddress + "\n" +
                         _emptyMACAddress + ConnectedDeviceModel.DeviceMACAddress + "\n" +
                         _emptyActuatorSerialNumber + ConnectedDeviceModel.ActuatorSerialNumber;
-                    File.WriteAllText(FILENAME, existingIPAddress);
+                    File.WriteAllText(FILENAME, content);
                 }
             }
             catch (Exception e)

@@ -89,9 +89,7 @@ namespace Bediensoftware.Models.Connection.TCP_SC
         /// </summary>
         public void Send(string messageToSend)
         {
-            // This sized array is replaced on the next line; only GetBytes decides the length.
-            byte[] message = new byte[Encoding.Unicode.GetByteCount(messageToSend + 1.ToString())];
-            message = Encoding.Unicode.GetBytes(messageToSend);
+            byte[] message = Encoding.Unicode.GetBytes(messageToSend);
 
             ClientSocket.Send(message);
         }
