@@ -306,7 +306,7 @@ namespace DomainLayer.Models.Connection.TCP_SC
         public void Xport_Configure(string ip, int port, string fullCommandValue, int fullCommandValue_index)
         {
             int timeoutMilliseconds = 1000;
-            int responseLimit_Short = 40960;
+            int responseLimit_Long = 40960;
             int responseLimit_MenuItem = 1000;
 
             try
@@ -330,7 +330,7 @@ namespace DomainLayer.Models.Connection.TCP_SC
 
                         //response with xport setup menu structure (OK)
                         Thread.Sleep(50);
-                        response = ReceiveData_Xport(stream, responseLimit_Short, timeoutMilliseconds);
+                        response = ReceiveData_Xport(stream, responseLimit_Long, timeoutMilliseconds);
 
                         //select port 1 setup
                         data = Encoding.ASCII.GetBytes("1\r");
